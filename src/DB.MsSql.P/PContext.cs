@@ -1,6 +1,7 @@
 using Apq.EF;
 using DB.MsSql.P.Models;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.Extensions.Logging;
 using Thinktecture;
 
@@ -86,7 +87,7 @@ namespace DB.MsSql.P
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             optionsBuilder.UseLoggerFactory(LoggerFactory)
-                .UseSqlServer(m_ConnectionString, sqlServerOptionsBuilder =>
+                .UseSqlServer(m_ConnectionString ?? optionsBuilder.Options.Extensions.OfType<RelationalOptionsExtension>().FirstOrDefault()?.ConnectionString, sqlServerOptionsBuilder =>
                 {
                     sqlServerOptionsBuilder.AddWindowFunctionsSupport(true);
                 });
